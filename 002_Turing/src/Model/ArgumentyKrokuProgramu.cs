@@ -1,0 +1,9 @@
+using System;
+
+namespace Turing.Model
+{
+    public class ArgumentyKrokuProgramu : EventArgs
+    {
+        public string BieżącyOpisStanuMaszyny { get; set; }
+    }
+}
