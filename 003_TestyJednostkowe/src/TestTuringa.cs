@@ -20,11 +20,10 @@ namespace TestyJednostkowe
         [TestMethod]
         public void TestParsowaniaOpisu()
         {
-            char[] tasma = "UMK".ToCharArray();
             // Parsing reverses that: the index of 'a' in "UaMK" becomes the head position 1.
-            var (para, stan, znak) = Program.AnalizujOpisStanuMaszyny("UaMK");
-            Assert.AreEqual("UMK", new string(para));
-            Assert.AreEqual(1, znak);
+            var (taśma, stan, położenie) = Program.AnalizujOpisStanuMaszyny("UaMK");
+            Assert.AreEqual("UMK", new string(taśma));
+            Assert.AreEqual(1, położenie);
             Assert.AreEqual('a', stan);
         }
         
@@ -32,8 +31,8 @@ namespace TestyJednostkowe
         public void TestAnalizyIParsowaniaOpisu()
         {
             string opis = "UaMK";
-            var (para, stan, znak) = Program.AnalizujOpisStanuMaszyny(opis);
-            var opis2 = Program.TwórzŁańcuchOpisującyStanMaszyny(para, stan, znak);
+            var (taśma, stan, położenie) = Program.AnalizujOpisStanuMaszyny(opis);
+            var opis2 = Program.TwórzŁańcuchOpisującyStanMaszyny(taśma, stan, położenie);
             Assert.AreEqual(opis, opis2);
         }
 
@@ -45,7 +44,7 @@ namespace TestyJednostkowe
         [ExpectedException(typeof(System.Exception))]
         public void TestParsowaniaOpisuBłąd1()
         {
-            var (para, stan, znak) = Program.AnalizujOpisStanuMaszyny("UMK");
+            var (taśma, stan, położenie) = Program.AnalizujOpisStanuMaszyny("UMK");
         }
         [TestMethod]
         [ExpectedException(typeof(System.Exception))]
@@ -53,7 +52,7 @@ namespace TestyJednostkowe
         public void TestParsowaniaOpisuBłąd2()
         {
             // Two state symbols in one description must be rejected.
-            var (para, stan, znak) = Program.AnalizujOpisStanuMaszyny("aUbMK");
+            var (taśma, stan, położenie) = Program.AnalizujOpisStanuMaszyny("aUbMK");
         }
 
         [TestMethod]
@@ -62,7 +61,7 @@ namespace TestyJednostkowe
         public void TestParsowaniaOpisuBłąd3()
         {
             // A character like '$' that is neither tape nor state must fail.
-            var (para, stan, znak) = Program.AnalizujOpisStanuMaszyny("UaMK$");
+            var (taśma, stan, położenie) = Program.AnalizujOpisStanuMaszyny("UaMK$");
         }
     }
 }
