@@ -50,7 +50,7 @@ namespace Turing
 
         static void Main(string[] args)
         {
-            var data = AnalizujOpisStanuMaszyny("UaMK");
+            AnalizujOpisStanuMaszyny("UaMK");
         }
     }
 }
